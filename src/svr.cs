@@ -1,0 +1,691 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.IO;
+using System.Numerics;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
+namespace RelicMain{
+public class Program
+{
+[STAThread]
+public static void Main()
+{
+InitRuntime();//(4)Запуск всех четырех алгоритмов
+InitGlobals();
+// Blocks in Application.Run until the main form closes.
+RunForm();
+PABCSystem_implementation______.PABCSystem_implementation______.ai();
+}
+
+public static BitArray[] alphabet;
+public static Dictionary<char,int> dict;
+public static Dictionary<int,char> revdict;
+public static string fileName;
+public static int LENGTH_OF_SYMBOL;
+public static int LENGTH_OF_ALPHABET;
+public static int port1;
+public static int port2;
+public static void randmutations(int Count)
+{int Symb , RandomValue , i;
+int for_to = Count;
+i=1;
+if (i<=for_to)
+do
+{
+RandomValue=PABCSystem.PABCSystem.Random(LENGTH_OF_ALPHABET);
+Symb=PABCSystem.PABCSystem.Random(LENGTH_OF_SYMBOL);
+alphabet[RandomValue][Symb] = !alphabet[RandomValue][Symb];
+if (i == for_to)
+break;
+i++;
+}
+while (true);
+}
+
+public static int theSamestLiter(BitArray symbol)
+{uint[] s = default(uint[]); Array.Resize(ref s,LENGTH_OF_ALPHABET);
+int for_to = LENGTH_OF_ALPHABET - 1;
+int el;
+for (el = 0; el <= for_to; el++)
+{
+for(int id = 0, fin = LENGTH_OF_SYMBOL - 1; id <= fin; id++)
+if (symbol.Get(id) == alphabet[el].Get(id))
+s[el] += 1;
+}
+ return PABCSystem_implementation______.PABCSystem_implementation______.IndexMax(s, 0);
+}
+
+public static byte[] byteArray(string s)
+{byte[] byteArray1 = default(byte[]);
+BitArray tmp;
+int i;
+// Size is the symbol bytes plus a random tail shorter than one symbol. For example, 3 characters
+// give 375 bytes plus 0 to 124 random bytes.
+int de = s.Length*LENGTH_OF_SYMBOL/8+PABCSystem.PABCSystem.Random(LENGTH_OF_SYMBOL/8);
+Array.Resize(ref byteArray1,de);
+int for_to = s.Length - 1;
+int id;
+for (id = 0; id <= for_to; id++)
+{
+tmp = alphabet[dict[s[id]]];
+// The pattern is copied out before randmutations runs, so each character goes out unchanged and
+// only later characters see the flipped bits.
+tmp.CopyTo(byteArray1,id*LENGTH_OF_SYMBOL/8);
+// Flips 333 random bits (with 1000-bit symbols) across random alphabet entries after every
+// character.
+randmutations(LENGTH_OF_SYMBOL/3);
+}
+int for_to1 = byteArray1.Length - 1;
+for (i = s.Length*LENGTH_OF_SYMBOL/8; i <= for_to1; i++)
+byteArray1[i] = (byte)PABCSystem.PABCSystem.Random(256);
+ return byteArray1;
+}
+
+public static string uncypher(byte[] t)
+{string uncypher = "";
+ulong i = 0U;
+// Reads whole chunks of LENGTH_OF_SYMBOL/8 bytes; with 1000-bit symbols that is 125 bytes each. A
+// shorter tail is dropped, which discards the random padding that byteArray appends.
+while (i + (uint)(LENGTH_OF_SYMBOL / 8) <= (uint)t.Length)
+{{ BitArray ht = new BitArray(PABCSystem_implementation______.PABCSystem_implementation______.SystemSlice(t,0,(int)i,(int)(i + (uint)(LENGTH_OF_SYMBOL / 8)))); int nm; 
+nm = theSamestLiter(ht);
+// The received pattern replaces the matched alphabet entry, so this side's alphabet follows the
+// bit flips the sender made to its own copy.
+alphabet[nm] = ht;
+uncypher += revdict[nm].ToString();
+i += (uint)(LENGTH_OF_SYMBOL / 8);
+} }
+ return uncypher;
+}
+
+public static void RunServer(Action<string> OnProcessCommand)
+{
+// A new listener is started for each message and stopped once it has been handled, so each
+// connection carries exactly one message.
+TcpListener svr = new TcpListener(IPAddress.IPv6Any, port2);
+svr.Start();
+TcpClient clnt = svr.AcceptTcpClient();
+NetworkStream getX = clnt.GetStream();
+BinaryReader wr = new BinaryReader(getX);
+ulong rtg = (ulong)wr.ReadInt64();
+// A negative length read as Int64 becomes a huge ulong, so this check rejects it together with
+// lengths above int.MaxValue.
+if (rtg > (ulong)int.MaxValue)
+{
+wr.Close();
+getX.Close();
+clnt.Close();
+svr.Stop();
+return;
+}
+MemoryStream received = new MemoryStream();
+long left = (long)rtg;
+while (left > 0)
+{
+// Reads at most 64 KiB per call. An empty read means the peer closed early, and whatever has
+// arrived so far is still decoded.
+byte[] part = wr.ReadBytes((int)Math.Min(left, 65536L));
+if (part.Length == 0)
+break;
+received.Write(part, 0, part.Length);
+left -= part.Length;
+}
+byte[] sToInt = received.ToArray();
+wr.Close();
+getX.Close();
+clnt.Close();
+var strrr = uncypher(sToInt);
+OnProcessCommand(strrr);
+svr.Stop();
+}
+
+public static void ProcessCommand(string info)
+{
+// Commands must match the decoded text exactly. The sleeps run on the listener thread and delay
+// the next accept.
+if (info == "ENDEXITSTOP")
+{
+theirtextbox.Text = "Диалог закончен, сейчас произойдёт завершение работы программы";
+PABCSystem.PABCSystem.Sleep(1000);
+PABCSystem.PABCSystem.Halt();
+}
+else
+if (info == "CLRSCR")
+{
+theirtextbox.Text = "Через 2 сек экран сейчас будет очищен";
+PABCSystem.PABCSystem.Sleep(2000);
+theirtextbox.Text = "";
+}
+else
+{
+theirtextbox.Text = info;
+}
+}
+
+public static void SendMessage(object Sender,EventArgs Args)
+{byte[] o;
+string slen = "";
+slen = mytextbox.Text;
+int i=0;
+do
+{
+if (i>=slen.Length)
+break;
+// Characters missing from the dictionary are removed so that dict[s[id]] in byteArray cannot
+// throw. With an empty dictionary only padding is sent, and the receiver decodes it as an empty
+// string.
+if (!dict.ContainsKey(slen[i]))
+PABCSystem.PABCSystem.Delete(ref slen,i,1);
+else
+i++;
+}
+while (true);
+try{
+TcpClient cl = new TcpClient(IPv6.Text, port1);
+NetworkStream stream = cl.GetStream();
+BinaryWriter writer = new BinaryWriter(stream);
+o = byteArray(slen);
+// Length prefix as Int64, matching the ReadInt64 in RunServer.
+writer.Write(o.LongLength);
+writer.Write((o));
+writer.Flush();
+stream.Close();
+cl.Close();
+}
+catch (SocketException )
+{theirtextbox.Text="[ИЗВИНИТЕ, ЧТО-ТО НЕ ТАК СО СВЯЗЬЮ С СОБЕСЕДНИКОМ]";}
+}
+
+public static void saveAlphabet(string fileName)
+{PABCSystem.BinaryFile bf = default(PABCSystem.BinaryFile);
+PABCSystem.PABCSystem.BinaryFileInit(ref bf);
+PABCSystem.PABCSystem.Rewrite(bf,fileName);
+// Layout: alphabet size, then symbol bit length, then the packed bits. LoadAlphabet reads the same
+// order.
+object[] header = new object[2];
+header[0] = LENGTH_OF_ALPHABET;
+header[1] = LENGTH_OF_SYMBOL;
+PABCSystem.PABCSystem.Write(bf,header);
+int mulll = LENGTH_OF_ALPHABET*LENGTH_OF_SYMBOL/8;
+byte[] ua = new byte[mulll];
+int for_to = alphabet.Length - 1;
+int id;
+for (id = 0; id <= for_to; id++)
+alphabet[id].CopyTo(ua,id*LENGTH_OF_SYMBOL/8);
+int for_to1 = ua.Length - 1;
+int i;
+for (i = 0; i <= for_to1; i++)
+PABCSystem.PABCSystem.Write(bf,new object[] { ua[i] });
+PABCSystem.PABCSystem.Close(bf);
+}
+
+public static void StopProgram(object Sender,EventArgs Args)
+{isRunning = false;
+// fileName is set only when an alphabet is opened. The mutated alphabet is written back to that
+// file.
+if (PABCSystem.PABCSystem.FileExists(fileName))
+saveAlphabet(fileName);
+}
+
+public static void ListenLoop()
+{
+do
+{
+if (!(isRunning))
+break;
+RunServer(ProcessCommand);
+}
+while (true);
+}
+
+public static void ListenNow(object Sender,EventArgs Args)
+{
+// Disabled so that only one listener thread binds port2.
+слушатьКнопка.Enabled = false;
+Thread t = new Thread(ListenLoop);
+// A background thread does not keep the process alive once the form closes. It may still be
+// blocked in AcceptTcpClient.
+t.IsBackground = true;
+t.Start();
+}
+
+public static void Ports(object Sender,EventArgs Args)
+{
+// Polarity "+" sends to 13999 and listens on 14000, and "-" does the reverse, so the two sides'
+// ports cross.
+if (Sender.GetHashCode() == кнопка1.GetHashCode())
+{
+port1 = 13999;
+port2 = 14000;
+}
+else
+{
+port1 = 14000;
+port2 = 13999;
+}
+mytextbox.Visible = true;
+theirtextbox.Visible = true;
+sendbutton.Visible = true;
+IPv6.Visible = true;
+слушатьКнопка.Visible = true;
+подпись.Visible = true;
+кнопкаОткрытьСловарь.Visible = true;
+кнопкаОткрытьАлфавит.Visible = true;
+кнопка1.Visible = false;
+кнопка2.Visible = false;
+подписьВхода.Visible = false;
+}
+public static void LoadDict(string fileName)
+{PABCSystem.Text f = default(PABCSystem.Text);
+PABCSystem.PABCSystem.TextFileInit(ref f);
+char ss = default(char);
+int i = 0;
+if (PABCSystem.PABCSystem.FileExists(fileName))
+{
+PABCSystem.PABCSystem.Reset(f,fileName);
+do
+{
+if (f.Eof())
+break;
+PABCSystem.PABCSystem.Read(f,ref ss);
+// The index is the character's position in the file, and both peers need the same file.
+// Dictionaries are not cleared, so a repeated character or a second load throws from Add.
+dict.Add(ss,i);
+revdict.Add(i,ss);
+i += 1;
+}
+while (true);
+PABCSystem.PABCSystem.Close(f);
+}
+}
+
+public static void LoadAlphabet(string fileName)
+{PABCSystem.BinaryFile bf = default(PABCSystem.BinaryFile);
+PABCSystem.PABCSystem.BinaryFileInit(ref bf);
+if (PABCSystem.PABCSystem.FileExists(fileName))
+{
+int alphhhabet_size;
+int word_size;
+PABCSystem.PABCSystem.Assign(bf,fileName);
+PABCSystem.PABCSystem.Reset(bf);
+alphhhabet_size = (int)PABCSystem.PABCSystem.BinaryFileRead(ref bf,typeof(int));
+word_size = (int)PABCSystem.PABCSystem.BinaryFileRead(ref bf,typeof(int));
+LENGTH_OF_ALPHABET = alphhhabet_size;
+LENGTH_OF_SYMBOL = word_size;
+// Assumes the bit length is a multiple of 8, otherwise the loaded symbols are shorter than
+// LENGTH_OF_SYMBOL.
+word_size = word_size/8;
+byte[][] alph = new byte[alphhhabet_size][];
+int for_to = alphhhabet_size - 1;
+int i;
+for (i = 0; i <= for_to; i++)
+alph[i] = new byte[word_size];
+alphabet = new BitArray[alphhhabet_size];
+int for_to1 = alphhhabet_size - 1;
+for (i = 0; i <= for_to1; i++)
+{
+int for_to2 = word_size - 1;
+int j;
+for (j = 0; j <= for_to2; j++)
+alph[i][j] = (byte)PABCSystem.PABCSystem.BinaryFileRead(ref bf,typeof(byte));
+}
+int for_to3 = alphhhabet_size - 1;
+int k;
+for (k = 0; k <= for_to3; k++)
+alphabet[k] = new BitArray(alph[k]);
+PABCSystem.PABCSystem.Close(bf);
+}
+}
+
+public static void openAlphabet(object Sender,EventArgs Args)
+{диалоговое1.ShowDialog();
+ fileName = диалоговое1.FileName;
+ LoadAlphabet(диалоговое1.FileName);
+}
+
+public static void openDictionary(object Sender,EventArgs Args)
+{диалоговое2.ShowDialog();
+LoadDict(диалоговое2.FileName);
+}
+public static Form mainform;
+public static RichTextBox mytextbox;
+public static RichTextBox theirtextbox;
+public static Button sendbutton;
+public static TextBox IPv6;
+public static Button слушатьКнопка;
+public static Label подпись;
+public static Button кнопка1;
+public static Button кнопка2;
+public static Label подписьВхода;
+public static Button кнопкаОткрытьСловарь;
+public static Button кнопкаОткрытьАлфавит;
+public static OpenFileDialog диалоговое1;
+public static OpenFileDialog диалоговое2;
+public static void RunForm()
+{кнопкаОткрытьАлфавит.Visible = false;
+mytextbox.Visible = false;
+theirtextbox.Visible = false;
+sendbutton.Visible = false;
+IPv6.Visible = false;
+слушатьКнопка.Visible = false;
+подпись.Visible = false;
+кнопкаОткрытьСловарь.Visible = false;
+подписьВхода.Text = "Беседовать между собой могут только + и -.";
+подписьВхода.Left = 300;
+подписьВхода.Top = 12;
+подписьВхода.Width = 300;
+подписьВхода.Parent = mainform;
+кнопка1.Text = "Полярность \"+\"";
+кнопка1.Left = 10;
+кнопка1.Top = 50;
+кнопка1.Height = 400;
+кнопка1.Width = 400;
+кнопка2.Text = "Полярность \"-\"";
+кнопка2.Left = 450;
+кнопка2.Top = 50;
+кнопка2.Height = 400;
+кнопка2.Width = 400;
+кнопкаОткрытьСловарь.Left = 650;
+кнопкаОткрытьСловарь.Height = 20;
+кнопкаОткрытьАлфавит.Left = 725;
+кнопкаОткрытьАлфавит.Height = 20;
+кнопкаОткрытьСловарь.Text = "Словарь";
+кнопкаОткрытьАлфавит.Text = "Алфавит";
+кнопкаОткрытьСловарь.Parent = mainform;
+кнопкаОткрытьАлфавит.Parent = mainform;
+кнопка1.Parent = mainform;
+кнопка2.Parent = mainform;
+подпись.Top = 220;
+подпись.Width = 100;
+подпись.Height = 40;
+подпись.Text = "последнее сообщение собеседника:";
+mainform.Text = "Реликвия";
+sendbutton.Text = "Отправить!";
+mainform.Height = 550;
+mainform.Width = 890;
+mytextbox.Height = 165;
+mytextbox.Width = 873;
+mytextbox.Top = 20;
+theirtextbox.Height = 165;
+theirtextbox.Width = 873;
+theirtextbox.Top = 260;
+sendbutton.Height = 48;
+sendbutton.Width = 78;
+sendbutton.Top = 185;
+sendbutton.Left = 630;
+IPv6.Parent = mainform;
+подпись.Parent = mainform;
+IPv6.Width = 250;
+слушатьКнопка.Height = 20;
+слушатьКнопка.Text = "Слушать в Интернет!";
+слушатьКнопка.Width = 150;
+слушатьКнопка.Left = 500;
+слушатьКнопка.Parent = mainform;
+mytextbox.Parent = mainform;
+theirtextbox.Parent = mainform;
+sendbutton.Parent = mainform;
+sendbutton.Click += new EventHandler(SendMessage);
+слушатьКнопка.Click += new EventHandler(ListenNow);
+кнопкаОткрытьАлфавит.Click += new EventHandler(openAlphabet);
+кнопкаОткрытьСловарь.Click += new EventHandler(openDictionary);
+dict.Clear();
+revdict.Clear();
+кнопка1.Click += new EventHandler(Ports);
+кнопка2.Click += new EventHandler(Ports);
+mainform.Closed += new EventHandler(StopProgram);
+Application.Run(mainform);
+}
+public static bool isRunning;
+public static bool isInitialized;
+public static void InitRuntime(){if (!isInitialized) { isInitialized = true;
+PABCSystem.PABCSystem.IsConsoleApplication = false;
+PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
+PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
+PABCSystem_implementation______.PABCSystem_implementation______.ah();
+PABCExtensions_implementation______.PABCExtensions_implementation______.aj();
+}}public static void InitGlobals(){dict = new Dictionary<char,int>();
+revdict = new Dictionary<int,char>();
+fileName = "";
+// Defaults used until an alphabet file sets them. alphabet stays null until LoadAlphabet runs, so
+// sending or receiving fails before that.
+LENGTH_OF_SYMBOL = 1000;
+LENGTH_OF_ALPHABET = 168;
+mainform = new Form();
+mytextbox = new RichTextBox();
+theirtextbox = new RichTextBox();
+sendbutton = new Button();
+IPv6 = new TextBox();
+слушатьКнопка = new Button();
+подпись = new Label();
+кнопка1 = new Button();
+кнопка2 = new Button();
+подписьВхода = new Label();
+кнопкаОткрытьСловарь = new Button();
+кнопкаОткрытьАлфавит = new Button();
+диалоговое1 = new OpenFileDialog();
+диалоговое2 = new OpenFileDialog();
+isRunning = true;
+}
+
+}
+}
+#region PABC.NET code
+namespace PABCSystem {
+using System; using System.Text;
+
+public class IOStandardSystem: IOSystem
+{
+internal int state;
+internal int sym;
+public void InitFields()
+{
+state = 0;
+}
+
+public IOStandardSystem()
+{
+InitFields();
+}
+
+public virtual int peek()
+{
+int Result = default(int);
+if (!PABCSystem_implementation______.PABCSystem_implementation______.console_alloc)
+PABCSystem_implementation______.PABCSystem_implementation______.AllocConsole();
+// state 1 means sym holds a character already peeked, and read_symbol hands it out before reading
+// the console again.
+if (state == 1)
+Result=sym;
+else
+{
+state=1;
+sym=Console.Read();
+Result=sym;
+}
+return Result;
+}
+
+public virtual char read_symbol()
+{
+char read_symbol = '\0';
+if (!PABCSystem_implementation______.PABCSystem_implementation______.console_alloc)
+PABCSystem_implementation______.PABCSystem_implementation______.AllocConsole();
+if (state == 1)
+{
+state=0;
+read_symbol=(char)(sym);
+sym=-1;
+}
+else
+read_symbol=(char)(Console.Read());
+return read_symbol;
+}
+
+public virtual void read(ref int x)
+{
+x=Convert.ToInt32((PABCSystem_implementation______.PABCSystem_implementation______.read_lexem()));
+}
+
+public virtual void read(ref double x)
+{
+x=Convert.ToDouble((PABCSystem_implementation______.PABCSystem_implementation______.read_lexem()),PABCSystem_implementation______.PABCSystem_implementation______.nfi);
+}
+
+public virtual void read(ref char x)
+{
+x=PABCSystem.CurrentIOSystem.read_symbol();
+}
+
+public virtual void read(ref string x)
+{
+if (PABCSystem_implementation______.PABCSystem_implementation______.IsWDE())
+{
+StringBuilder sb = new StringBuilder();
+char c = read_symbol();
+if ((c!='\r' && c!='\n'))
+sb.Append(c);
+do
+{
+if ((c=='\r' || c=='\n'))
+break;
+c=read_symbol();
+sb.Append(c);
+c=(char)(peek());
+}
+while (true);
+x=sb.ToString();
+}
+else
+{
+StringBuilder sb = new StringBuilder();
+char c = (char)(peek());
+do
+{
+// The line break is peeked but not consumed, so it stays for the next read.
+if ((c=='\r' || c=='\n'))
+break;
+c=read_symbol();
+if ((c!='\r' && c!='\n'))
+sb.Append(c);
+c=(char)(peek());
+}
+while (true);
+x=sb.ToString();
+}
+}
+
+public virtual void read(ref byte x)
+{
+x=Convert.ToByte((PABCSystem_implementation______.PABCSystem_implementation______.read_lexem()));
+}
+
+public virtual void read(ref sbyte x)
+{
+x=Convert.ToSByte((PABCSystem_implementation______.PABCSystem_implementation______.read_lexem()));
+}
+
+public virtual void read(ref short x)
+{
+x=Convert.ToInt16((PABCSystem_implementation______.PABCSystem_implementation______.read_lexem()));
+}
+
+public virtual void read(ref ushort x)
+{
+x=Convert.ToUInt16((PABCSystem_implementation______.PABCSystem_implementation______.read_lexem()));
+}
+
+public virtual void read(ref uint x)
+{
+x=Convert.ToUInt32((PABCSystem_implementation______.PABCSystem_implementation______.read_lexem()));
+}
+
+public virtual void read(ref long x)
+{
+x=Convert.ToInt64((PABCSystem_implementation______.PABCSystem_implementation______.read_lexem()));
+}
+
+public virtual void read(ref ulong x)
+{
+x=Convert.ToUInt64((PABCSystem_implementation______.PABCSystem_implementation______.read_lexem()));
+}
+
+public virtual void read(ref float x)
+{
+x=Convert.ToSingle((PABCSystem_implementation______.PABCSystem_implementation______.read_lexem()),PABCSystem_implementation______.PABCSystem_implementation______.nfi);
+}
+
+public virtual void read(ref bool x)
+{
+// ToLower makes "True" and "TRUE" accepted too.
+string s = PABCSystem_implementation______.PABCSystem_implementation______.read_lexem().ToLower();
+if (s == "true")
+x=true;
+else
+if (s == "false")
+x=false;
+else
+throw new System.FormatException("Входная строка имела неверный формат");
+}
+
+public virtual void readln()
+{
+do
+{
+char c_ = PABCSystem.CurrentIOSystem.read_symbol();
+if ((c_=='\n' || c_=='\uffff'))
+break;
+}
+while (true);
+}
+
+public virtual void write(object obj)
+{
+if (!PABCSystem_implementation______.PABCSystem_implementation______.console_alloc)
+PABCSystem_implementation______.PABCSystem_implementation______.AllocConsole();
+Console.Write(PABCSystem_implementation______.PABCSystem_implementation______.StructuredObjectToString(obj,0));
+}
+
+public virtual unsafe void write(void* p)
+{
+write(PABCSystem.PointerToString((p)));
+}
+
+public virtual void writeln()
+{
+if (!PABCSystem_implementation______.PABCSystem_implementation______.console_alloc)
+PABCSystem_implementation______.PABCSystem_implementation______.AllocConsole();
+Console.WriteLine();
+System.Diagnostics.Debug.WriteLine("");
+}
+
+static IOStandardSystem()
+{
+}
+}
+public sealed class Text
+{
+internal System.IO.FileInfo fi;
+internal System.IO.StreamWriter sw;
+internal System.IO.StreamReader sr;
+public void InitFields()
+{
+}
+
+public Text()
+{
+InitFields();
+}
+
+public bool Eof()
+{
+return PABCSystem.Eof(this);
+}
+static Text()
+{
+}
+}
+}
+#endregion
