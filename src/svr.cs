@@ -103,22 +103,30 @@ i += (uint)(LENGTH_OF_SYMBOL / 8);
 
 public static void RunServer(Action<string> OnProcessCommand)
 {
-// A new listener is started for each message and stopped once it has been handled, so each
-// connection carries exactly one message.
+// A new listener is started for each message and stopped once it has accepted, so each
+// connection carries exactly one message, and a sender that comes before the next start is
+// refused and told so.
 TcpListener svr = new TcpListener(IPAddress.IPv6Any, port2);
 svr.Start();
 TcpClient clnt = svr.AcceptTcpClient();
+svr.Stop();
 NetworkStream getX = clnt.GetStream();
 BinaryReader wr = new BinaryReader(getX);
-ulong rtg = (ulong)wr.ReadInt64();
-// A negative length read as Int64 becomes a huge ulong, so this check rejects it together with
-// lengths above int.MaxValue.
+ulong rtg = ulong.MaxValue;
+try
+{
+rtg = (ulong)wr.ReadInt64();
+}
+catch (IOException )
+{}
+// A negative length read as Int64 becomes a huge ulong, and a peer that closes before the whole
+// length arrives leaves ulong.MaxValue, so this check rejects both together with lengths above
+// int.MaxValue.
 if (rtg > (ulong)int.MaxValue)
 {
 wr.Close();
 getX.Close();
 clnt.Close();
-svr.Stop();
 return;
 }
 MemoryStream received = new MemoryStream();
@@ -139,29 +147,28 @@ getX.Close();
 clnt.Close();
 var strrr = uncypher(sToInt);
 OnProcessCommand(strrr);
-svr.Stop();
 }
 
 public static void ProcessCommand(string info)
 {
 // Commands must match the decoded text exactly. The sleeps run on the listener thread and delay
-// the next accept.
+// the next accept; the text box is changed on the window's own thread.
 if (info == "ENDEXITSTOP")
 {
-theirtextbox.Text = "Диалог закончен, сейчас произойдёт завершение работы программы";
+theirtextbox.Invoke(new Action(() => theirtextbox.Text = "Диалог закончен, сейчас произойдёт завершение работы программы"));
 PABCSystem.PABCSystem.Sleep(1000);
 PABCSystem.PABCSystem.Halt();
 }
 else
 if (info == "CLRSCR")
 {
-theirtextbox.Text = "Через 2 сек экран сейчас будет очищен";
+theirtextbox.Invoke(new Action(() => theirtextbox.Text = "Через 2 сек экран сейчас будет очищен"));
 PABCSystem.PABCSystem.Sleep(2000);
-theirtextbox.Text = "";
+theirtextbox.Invoke(new Action(() => theirtextbox.Text = ""));
 }
 else
 {
-theirtextbox.Text = info;
+theirtextbox.Invoke(new Action(() => theirtextbox.Text = info));
 }
 }
 

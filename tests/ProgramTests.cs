@@ -26,6 +26,7 @@ public static int Main()
 {
 Program.InitRuntime();
 Program.InitGlobals();
+Program.theirtextbox.CreateControl();
 Program.ProcessCommand("ENDEXITSTOP");
 return 1;
 }
@@ -61,32 +62,41 @@ Program.openAlphabet(Program.кнопкаОткрытьАлфавит, EventArgs
 return alphabet;
 }
 
+// Runs the test thread's window messages while it waits, as the program's own loop does.
 static void WaitForTheirText(string text)
 {
 for (int i = 0; i < 100 && Program.theirtextbox.Text != text; i++)
+{
+Application.DoEvents();
 Thread.Sleep(100);
+}
 Assert.Equal(text, Program.theirtextbox.Text);
 }
 
-// Sends one message to this program's listener as SendMessage does, retrying while it restarts.
-static void SendToListener(string text)
+// Connects to this program's listener, retrying while it restarts.
+static TcpClient ConnectToListener()
 {
-byte[] o = Program.byteArray(text);
 for (int i = 0; ; i++)
 try
 {
-using (TcpClient c = new TcpClient("::1", Program.port2))
+return new TcpClient("::1", Program.port2);
+}
+catch (SocketException) when (i < 50)
+{
+Thread.Sleep(100);
+}
+}
+
+// Sends one message to this program's listener as SendMessage does.
+static void SendToListener(string text)
+{
+byte[] o = Program.byteArray(text);
+using (TcpClient c = ConnectToListener())
 {
 BinaryWriter w = new BinaryWriter(c.GetStream());
 w.Write(o.LongLength);
 w.Write(o);
 w.Flush();
-}
-return;
-}
-catch (SocketException) when (i < 50)
-{
-Thread.Sleep(100);
 }
 }
 
@@ -155,15 +165,23 @@ public void ListenShowsMessagesAndClearsOnCommand()
 {
 Program.Ports(Program.кнопка1, EventArgs.Empty);
 OpenSamples();
+Program.theirtextbox.CreateControl();
+bool otherThread = false;
+Program.theirtextbox.TextChanged += (s, e) => otherThread |= Program.theirtextbox.InvokeRequired;
 Program.ListenNow(Program.слушатьКнопка, EventArgs.Empty);
 Assert.False(Program.слушатьКнопка.Enabled);
+// A peer that closes before the length must not end the program.
+ConnectToListener().Close();
 SendToListener("Привет, мир! Hello 42.");
 WaitForTheirText("Привет, мир! Hello 42.");
 SendToListener("CLRSCR");
 WaitForTheirText("Через 2 сек экран сейчас будет очищен");
+// A sender that comes while a message is handled is refused, not silently dropped.
+Assert.Throws<SocketException>(() => new TcpClient("::1", Program.port2));
 // Stops the loop after this message, which frees the port for the other tests.
 Program.isRunning = false;
 WaitForTheirText("");
+Assert.False(otherThread);
 }
 
 [Fact]
