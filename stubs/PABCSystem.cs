@@ -59,7 +59,6 @@ f = new Text();
 
 public static void Reset(Text f, string name)
 {
-f.fi = new FileInfo(name);
 f.sr = new StreamReader(name, Encoding.UTF8);
 }
 
