@@ -26,18 +26,18 @@ public static Dictionary<int,char> revdict;
 public static string fileName;
 public static int LENGTH_OF_SYMBOL;
 public static int LENGTH_OF_ALPHABET;
-public static int port1;
-public static int port2;
+public static int sendPort;
+public static int listenPort;
 public static void randmutations(int Count)
-{int Symb , RandomValue , i;
+{int Bit , Entry , i;
 int for_to = Count;
 i=1;
 if (i<=for_to)
 do
 {
-RandomValue=PABCSystem.PABCSystem.Random(LENGTH_OF_ALPHABET);
-Symb=PABCSystem.PABCSystem.Random(LENGTH_OF_SYMBOL);
-alphabet[RandomValue][Symb] = !alphabet[RandomValue][Symb];
+Entry=PABCSystem.PABCSystem.Random(LENGTH_OF_ALPHABET);
+Bit=PABCSystem.PABCSystem.Random(LENGTH_OF_SYMBOL);
+alphabet[Entry][Bit] = !alphabet[Entry][Bit];
 if (i == for_to)
 break;
 i++;
@@ -46,26 +46,26 @@ while (true);
 }
 
 public static int theSamestLiter(BitArray symbol)
-{uint[] s = default(uint[]); Array.Resize(ref s,LENGTH_OF_ALPHABET);
+{uint[] matches = default(uint[]); Array.Resize(ref matches,LENGTH_OF_ALPHABET);
 int for_to = LENGTH_OF_ALPHABET - 1;
 int el;
 for (el = 0; el <= for_to; el++)
 {
 for(int id = 0, fin = LENGTH_OF_SYMBOL - 1; id <= fin; id++)
 if (symbol.Get(id) == alphabet[el].Get(id))
-s[el] += 1;
+matches[el] += 1;
 }
- return PABCSystem_implementation______.PABCSystem_implementation______.IndexMax(s, 0);
+ return PABCSystem_implementation______.PABCSystem_implementation______.IndexMax(matches, 0);
 }
 
 public static byte[] byteArray(string s)
-{byte[] byteArray1 = default(byte[]);
+{byte[] result = default(byte[]);
 BitArray tmp;
 int i;
 // Size is the symbol bytes plus a random tail shorter than one symbol. For example, 3 characters
 // give 375 bytes plus 0 to 124 random bytes.
-int de = s.Length*LENGTH_OF_SYMBOL/8+PABCSystem.PABCSystem.Random(LENGTH_OF_SYMBOL/8);
-Array.Resize(ref byteArray1,de);
+int size = s.Length*LENGTH_OF_SYMBOL/8+PABCSystem.PABCSystem.Random(LENGTH_OF_SYMBOL/8);
+Array.Resize(ref result,size);
 int for_to = s.Length - 1;
 int id;
 for (id = 0; id <= for_to; id++)
@@ -73,32 +73,32 @@ for (id = 0; id <= for_to; id++)
 tmp = alphabet[dict[s[id]]];
 // The pattern is copied out before randmutations runs, so each character goes out unchanged and
 // only later characters see the flipped bits.
-tmp.CopyTo(byteArray1,id*LENGTH_OF_SYMBOL/8);
+tmp.CopyTo(result,id*LENGTH_OF_SYMBOL/8);
 // Flips 333 random bits (with 1000-bit symbols) across random alphabet entries after every
 // character.
 randmutations(LENGTH_OF_SYMBOL/3);
 }
-int for_to1 = byteArray1.Length - 1;
+int for_to1 = result.Length - 1;
 for (i = s.Length*LENGTH_OF_SYMBOL/8; i <= for_to1; i++)
-byteArray1[i] = (byte)PABCSystem.PABCSystem.Random(256);
- return byteArray1;
+result[i] = (byte)PABCSystem.PABCSystem.Random(256);
+ return result;
 }
 
 public static string uncypher(byte[] t)
-{string uncypher = "";
+{string result = "";
 ulong i = 0U;
 // Reads whole chunks of LENGTH_OF_SYMBOL/8 bytes; with 1000-bit symbols that is 125 bytes each. A
 // shorter tail is dropped, which discards the random padding that byteArray appends.
 while (i + (uint)(LENGTH_OF_SYMBOL / 8) <= (uint)t.Length)
-{{ BitArray ht = new BitArray(PABCSystem_implementation______.PABCSystem_implementation______.SystemSlice(t,0,(int)i,(int)(i + (uint)(LENGTH_OF_SYMBOL / 8)))); int nm; 
-nm = theSamestLiter(ht);
+{{ BitArray pattern = new BitArray(PABCSystem_implementation______.PABCSystem_implementation______.SystemSlice(t,0,(int)i,(int)(i + (uint)(LENGTH_OF_SYMBOL / 8)))); int index; 
+index = theSamestLiter(pattern);
 // The received pattern replaces the matched alphabet entry, so this side's alphabet follows the
 // bit flips the sender made to its own copy.
-alphabet[nm] = ht;
-uncypher += revdict[nm].ToString();
+alphabet[index] = pattern;
+result += revdict[index].ToString();
 i += (uint)(LENGTH_OF_SYMBOL / 8);
 } }
- return uncypher;
+ return result;
 }
 
 public static void RunServer(Action<string> OnProcessCommand)
@@ -106,44 +106,44 @@ public static void RunServer(Action<string> OnProcessCommand)
 // A new listener is started for each message and stopped once it has accepted, so each
 // connection carries exactly one message, and a sender that comes before the next start is
 // refused and told so.
-TcpListener svr = new TcpListener(IPAddress.IPv6Any, port2);
+TcpListener svr = new TcpListener(IPAddress.IPv6Any, listenPort);
 svr.Start();
 TcpClient clnt = svr.AcceptTcpClient();
 svr.Stop();
-NetworkStream getX = clnt.GetStream();
-BinaryReader wr = new BinaryReader(getX);
-ulong rtg = ulong.MaxValue;
+NetworkStream stream = clnt.GetStream();
+BinaryReader reader = new BinaryReader(stream);
+ulong length = ulong.MaxValue;
 try
 {
-rtg = (ulong)wr.ReadInt64();
+length = (ulong)reader.ReadInt64();
 }
 catch (IOException )
 {}
 // A negative length read as Int64 becomes a huge ulong, and a peer that closes before the whole
 // length arrives leaves ulong.MaxValue, so this check rejects both together with lengths above
 // int.MaxValue.
-if (rtg > (ulong)int.MaxValue)
+if (length > (ulong)int.MaxValue)
 {
-wr.Close();
-getX.Close();
+reader.Close();
+stream.Close();
 clnt.Close();
 return;
 }
 MemoryStream received = new MemoryStream();
-long left = (long)rtg;
+long left = (long)length;
 while (left > 0)
 {
 // Reads at most 64 KiB per call. An empty read means the peer closed early, and whatever has
 // arrived so far is still decoded.
-byte[] part = wr.ReadBytes((int)Math.Min(left, 65536L));
+byte[] part = reader.ReadBytes((int)Math.Min(left, 65536L));
 if (part.Length == 0)
 break;
 received.Write(part, 0, part.Length);
 left -= part.Length;
 }
 byte[] sToInt = received.ToArray();
-wr.Close();
-getX.Close();
+reader.Close();
+stream.Close();
 clnt.Close();
 var strrr = uncypher(sToInt);
 OnProcessCommand(strrr);
@@ -173,31 +173,31 @@ theirtextbox.Invoke(new Action(() => theirtextbox.Text = info));
 }
 
 public static void SendMessage(object Sender,EventArgs Args)
-{byte[] o;
-string slen = "";
-slen = mytextbox.Text;
+{byte[] bytes;
+string text = "";
+text = mytextbox.Text;
 int i=0;
 do
 {
-if (i>=slen.Length)
+if (i>=text.Length)
 break;
 // Characters missing from the dictionary are removed so that dict[s[id]] in byteArray cannot
 // throw. With an empty dictionary only padding is sent, and the receiver decodes it as an empty
 // string.
-if (!dict.ContainsKey(slen[i]))
-PABCSystem.PABCSystem.Delete(ref slen,i,1);
+if (!dict.ContainsKey(text[i]))
+PABCSystem.PABCSystem.Delete(ref text,i,1);
 else
 i++;
 }
 while (true);
 try{
-TcpClient cl = new TcpClient(IPv6.Text, port1);
+TcpClient cl = new TcpClient(IPv6.Text, sendPort);
 NetworkStream stream = cl.GetStream();
 BinaryWriter writer = new BinaryWriter(stream);
-o = byteArray(slen);
+bytes = byteArray(text);
 // Length prefix as Int64, matching the ReadInt64 in RunServer.
-writer.Write(o.LongLength);
-writer.Write((o));
+writer.Write(bytes.LongLength);
+writer.Write(bytes);
 writer.Flush();
 stream.Close();
 cl.Close();
@@ -217,15 +217,15 @@ header[0] = LENGTH_OF_ALPHABET;
 header[1] = LENGTH_OF_SYMBOL;
 PABCSystem.PABCSystem.Write(bf,header);
 int mulll = LENGTH_OF_ALPHABET*LENGTH_OF_SYMBOL/8;
-byte[] ua = new byte[mulll];
+byte[] packed = new byte[mulll];
 int for_to = alphabet.Length - 1;
 int id;
 for (id = 0; id <= for_to; id++)
-alphabet[id].CopyTo(ua,id*LENGTH_OF_SYMBOL/8);
-int for_to1 = ua.Length - 1;
+alphabet[id].CopyTo(packed,id*LENGTH_OF_SYMBOL/8);
+int for_to1 = packed.Length - 1;
 int i;
 for (i = 0; i <= for_to1; i++)
-PABCSystem.PABCSystem.Write(bf,new object[] { ua[i] });
+PABCSystem.PABCSystem.Write(bf,new object[] { packed[i] });
 PABCSystem.PABCSystem.Close(bf);
 }
 
@@ -250,7 +250,7 @@ while (true);
 
 public static void ListenNow(object Sender,EventArgs Args)
 {
-// Disabled so that only one listener thread binds port2.
+// Disabled so that only one listener thread binds listenPort.
 слушатьКнопка.Enabled = false;
 Thread t = new Thread(ListenLoop);
 // A background thread does not keep the process alive once the form closes. It may still be
@@ -263,15 +263,15 @@ public static void Ports(object Sender,EventArgs Args)
 {
 // Polarity "+" sends to 13999 and listens on 14000, and "-" does the reverse, so the two sides'
 // ports cross.
-if (Sender.GetHashCode() == кнопка1.GetHashCode())
+if (Sender.GetHashCode() == кнопкаПлюс.GetHashCode())
 {
-port1 = 13999;
-port2 = 14000;
+sendPort = 13999;
+listenPort = 14000;
 }
 else
 {
-port1 = 14000;
-port2 = 13999;
+sendPort = 14000;
+listenPort = 13999;
 }
 mytextbox.Visible = true;
 theirtextbox.Visible = true;
@@ -281,14 +281,14 @@ IPv6.Visible = true;
 подпись.Visible = true;
 кнопкаОткрытьСловарь.Visible = true;
 кнопкаОткрытьАлфавит.Visible = true;
-кнопка1.Visible = false;
-кнопка2.Visible = false;
+кнопкаПлюс.Visible = false;
+кнопкаМинус.Visible = false;
 подписьВхода.Visible = false;
 }
 public static void LoadDict(string fileName)
 {PABCSystem.Text f = default(PABCSystem.Text);
 PABCSystem.PABCSystem.TextFileInit(ref f);
-char ss = default(char);
+char symbol = default(char);
 int i = 0;
 if (PABCSystem.PABCSystem.FileExists(fileName))
 {
@@ -297,11 +297,11 @@ do
 {
 if (f.Eof())
 break;
-PABCSystem.PABCSystem.Read(f,ref ss);
+PABCSystem.PABCSystem.Read(f,ref symbol);
 // The index is the character's position in the file, and both peers need the same file.
 // Dictionaries are not cleared, so a repeated character or a second load throws from Add.
-dict.Add(ss,i);
-revdict.Add(i,ss);
+dict.Add(symbol,i);
+revdict.Add(i,symbol);
 i += 1;
 }
 while (true);
@@ -314,24 +314,24 @@ public static void LoadAlphabet(string fileName)
 PABCSystem.PABCSystem.BinaryFileInit(ref bf);
 if (PABCSystem.PABCSystem.FileExists(fileName))
 {
-int alphhhabet_size;
+int alphabet_size;
 int word_size;
 PABCSystem.PABCSystem.Assign(bf,fileName);
 PABCSystem.PABCSystem.Reset(bf);
-alphhhabet_size = (int)PABCSystem.PABCSystem.BinaryFileRead(ref bf,typeof(int));
+alphabet_size = (int)PABCSystem.PABCSystem.BinaryFileRead(ref bf,typeof(int));
 word_size = (int)PABCSystem.PABCSystem.BinaryFileRead(ref bf,typeof(int));
-LENGTH_OF_ALPHABET = alphhhabet_size;
+LENGTH_OF_ALPHABET = alphabet_size;
 LENGTH_OF_SYMBOL = word_size;
 // Assumes the bit length is a multiple of 8, otherwise the loaded symbols are shorter than
 // LENGTH_OF_SYMBOL.
 word_size = word_size/8;
-byte[][] alph = new byte[alphhhabet_size][];
-int for_to = alphhhabet_size - 1;
+byte[][] alph = new byte[alphabet_size][];
+int for_to = alphabet_size - 1;
 int i;
 for (i = 0; i <= for_to; i++)
 alph[i] = new byte[word_size];
-alphabet = new BitArray[alphhhabet_size];
-int for_to1 = alphhhabet_size - 1;
+alphabet = new BitArray[alphabet_size];
+int for_to1 = alphabet_size - 1;
 for (i = 0; i <= for_to1; i++)
 {
 int for_to2 = word_size - 1;
@@ -339,7 +339,7 @@ int j;
 for (j = 0; j <= for_to2; j++)
 alph[i][j] = (byte)PABCSystem.PABCSystem.BinaryFileRead(ref bf,typeof(byte));
 }
-int for_to3 = alphhhabet_size - 1;
+int for_to3 = alphabet_size - 1;
 int k;
 for (k = 0; k <= for_to3; k++)
 alphabet[k] = new BitArray(alph[k]);
@@ -348,14 +348,14 @@ PABCSystem.PABCSystem.Close(bf);
 }
 
 public static void openAlphabet(object Sender,EventArgs Args)
-{диалоговое1.ShowDialog();
- fileName = диалоговое1.FileName;
- LoadAlphabet(диалоговое1.FileName);
+{диалогАлфавита.ShowDialog();
+ fileName = диалогАлфавита.FileName;
+ LoadAlphabet(диалогАлфавита.FileName);
 }
 
 public static void openDictionary(object Sender,EventArgs Args)
-{диалоговое2.ShowDialog();
-LoadDict(диалоговое2.FileName);
+{диалогСловаря.ShowDialog();
+LoadDict(диалогСловаря.FileName);
 }
 public static Form mainform;
 public static RichTextBox mytextbox;
@@ -364,13 +364,13 @@ public static Button sendbutton;
 public static TextBox IPv6;
 public static Button слушатьКнопка;
 public static Label подпись;
-public static Button кнопка1;
-public static Button кнопка2;
+public static Button кнопкаПлюс;
+public static Button кнопкаМинус;
 public static Label подписьВхода;
 public static Button кнопкаОткрытьСловарь;
 public static Button кнопкаОткрытьАлфавит;
-public static OpenFileDialog диалоговое1;
-public static OpenFileDialog диалоговое2;
+public static OpenFileDialog диалогАлфавита;
+public static OpenFileDialog диалогСловаря;
 public static void RunForm()
 {кнопкаОткрытьАлфавит.Visible = false;
 mytextbox.Visible = false;
@@ -385,16 +385,16 @@ IPv6.Visible = false;
 подписьВхода.Top = 12;
 подписьВхода.Width = 300;
 подписьВхода.Parent = mainform;
-кнопка1.Text = "Полярность \"+\"";
-кнопка1.Left = 10;
-кнопка1.Top = 50;
-кнопка1.Height = 400;
-кнопка1.Width = 400;
-кнопка2.Text = "Полярность \"-\"";
-кнопка2.Left = 450;
-кнопка2.Top = 50;
-кнопка2.Height = 400;
-кнопка2.Width = 400;
+кнопкаПлюс.Text = "Полярность \"+\"";
+кнопкаПлюс.Left = 10;
+кнопкаПлюс.Top = 50;
+кнопкаПлюс.Height = 400;
+кнопкаПлюс.Width = 400;
+кнопкаМинус.Text = "Полярность \"-\"";
+кнопкаМинус.Left = 450;
+кнопкаМинус.Top = 50;
+кнопкаМинус.Height = 400;
+кнопкаМинус.Width = 400;
 кнопкаОткрытьСловарь.Left = 650;
 кнопкаОткрытьСловарь.Height = 20;
 кнопкаОткрытьАлфавит.Left = 725;
@@ -403,8 +403,8 @@ IPv6.Visible = false;
 кнопкаОткрытьАлфавит.Text = "Алфавит";
 кнопкаОткрытьСловарь.Parent = mainform;
 кнопкаОткрытьАлфавит.Parent = mainform;
-кнопка1.Parent = mainform;
-кнопка2.Parent = mainform;
+кнопкаПлюс.Parent = mainform;
+кнопкаМинус.Parent = mainform;
 подпись.Top = 220;
 подпись.Width = 100;
 подпись.Height = 40;
@@ -440,8 +440,8 @@ sendbutton.Click += new EventHandler(SendMessage);
 кнопкаОткрытьСловарь.Click += new EventHandler(openDictionary);
 dict.Clear();
 revdict.Clear();
-кнопка1.Click += new EventHandler(Ports);
-кнопка2.Click += new EventHandler(Ports);
+кнопкаПлюс.Click += new EventHandler(Ports);
+кнопкаМинус.Click += new EventHandler(Ports);
 mainform.Closed += new EventHandler(StopProgram);
 Application.Run(mainform);
 }
@@ -467,13 +467,13 @@ sendbutton = new Button();
 IPv6 = new TextBox();
 слушатьКнопка = new Button();
 подпись = new Label();
-кнопка1 = new Button();
-кнопка2 = new Button();
+кнопкаПлюс = new Button();
+кнопкаМинус = new Button();
 подписьВхода = new Label();
 кнопкаОткрытьСловарь = new Button();
 кнопкаОткрытьАлфавит = new Button();
-диалоговое1 = new OpenFileDialog();
-диалоговое2 = new OpenFileDialog();
+диалогАлфавита = new OpenFileDialog();
+диалогСловаря = new OpenFileDialog();
 isRunning = true;
 }
 

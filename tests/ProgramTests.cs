@@ -54,10 +54,10 @@ return path;
 // Opens copies of the sample dictionary and alphabet with the two buttons' handlers.
 string OpenSamples()
 {
-Pick(Program.диалоговое2, Copy("dictionary.txt"));
+Pick(Program.диалогСловаря, Copy("dictionary.txt"));
 Program.openDictionary(Program.кнопкаОткрытьСловарь, EventArgs.Empty);
 string alphabet = Copy("alphabet.bin");
-Pick(Program.диалоговое1, alphabet);
+Pick(Program.диалогАлфавита, alphabet);
 Program.openAlphabet(Program.кнопкаОткрытьАлфавит, EventArgs.Empty);
 return alphabet;
 }
@@ -79,7 +79,7 @@ static TcpClient ConnectToListener()
 for (int i = 0; ; i++)
 try
 {
-return new TcpClient("::1", Program.port2);
+return new TcpClient("::1", Program.listenPort);
 }
 catch (SocketException) when (i < 50)
 {
@@ -108,9 +108,9 @@ bool chatHidden = false, chatShown = false;
 Program.mainform.Shown += (s, e) =>
 {
 caption = Program.mainform.Text;
-chatHidden = Program.кнопка1.Visible && Program.кнопка2.Visible && !Program.mytextbox.Visible;
-Program.кнопка1.PerformClick();
-chatShown = Program.mytextbox.Visible && !Program.кнопка1.Visible;
+chatHidden = Program.кнопкаПлюс.Visible && Program.кнопкаМинус.Visible && !Program.mytextbox.Visible;
+Program.кнопкаПлюс.PerformClick();
+chatShown = Program.mytextbox.Visible && !Program.кнопкаПлюс.Visible;
 Program.mainform.Close();
 };
 Program.RunForm();
@@ -123,14 +123,14 @@ Assert.False(Program.isRunning);
 [Fact]
 public void PolarityCrossesThePorts()
 {
-Program.Ports(Program.кнопка1, EventArgs.Empty);
-Assert.Equal(13999, Program.port1);
-Assert.Equal(14000, Program.port2);
-Program.Ports(Program.кнопка2, EventArgs.Empty);
-Assert.Equal(14000, Program.port1);
-Assert.Equal(13999, Program.port2);
+Program.Ports(Program.кнопкаПлюс, EventArgs.Empty);
+Assert.Equal(13999, Program.sendPort);
+Assert.Equal(14000, Program.listenPort);
+Program.Ports(Program.кнопкаМинус, EventArgs.Empty);
+Assert.Equal(14000, Program.sendPort);
+Assert.Equal(13999, Program.listenPort);
 Assert.True(Program.sendbutton.Visible && Program.слушатьКнопка.Visible && Program.кнопкаОткрытьАлфавит.Visible);
-Assert.False(Program.кнопка1.Visible || Program.кнопка2.Visible || Program.подписьВхода.Visible);
+Assert.False(Program.кнопкаПлюс.Visible || Program.кнопкаМинус.Visible || Program.подписьВхода.Visible);
 }
 
 [Fact]
@@ -138,7 +138,7 @@ public void DictionaryNumbersCharactersByPosition()
 {
 string path = Path.Combine(dir, "d.txt");
 File.WriteAllText(path, "Жa \n", new UTF8Encoding(true));
-Pick(Program.диалоговое2, path);
+Pick(Program.диалогСловаря, path);
 Program.openDictionary(Program.кнопкаОткрытьСловарь, EventArgs.Empty);
 Assert.Equal(4, Program.dict.Count);
 Assert.Equal(0, Program.dict['Ж']);
@@ -151,7 +151,7 @@ public void AlphabetLoadsSizeLengthAndPatterns()
 {
 string path = Path.Combine(dir, "a.bin");
 File.WriteAllBytes(path, new byte[] { 2, 0, 0, 0, 16, 0, 0, 0, 1, 0, 0, 0x80 });
-Pick(Program.диалоговое1, path);
+Pick(Program.диалогАлфавита, path);
 Program.openAlphabet(Program.кнопкаОткрытьАлфавит, EventArgs.Empty);
 Assert.Equal(path, Program.fileName);
 Assert.Equal(2, Program.LENGTH_OF_ALPHABET);
@@ -163,7 +163,7 @@ Assert.False(Program.alphabet[0][1] || Program.alphabet[1][0]);
 [Fact]
 public void ListenShowsMessagesAndClearsOnCommand()
 {
-Program.Ports(Program.кнопка1, EventArgs.Empty);
+Program.Ports(Program.кнопкаПлюс, EventArgs.Empty);
 OpenSamples();
 Program.theirtextbox.CreateControl();
 bool otherThread = false;
@@ -177,7 +177,7 @@ WaitForTheirText("Привет, мир! Hello 42.");
 SendToListener("CLRSCR");
 WaitForTheirText("Через 2 сек экран сейчас будет очищен");
 // A sender that comes while a message is handled is refused, not silently dropped.
-Assert.Throws<SocketException>(() => new TcpClient("::1", Program.port2));
+Assert.Throws<SocketException>(() => new TcpClient("::1", Program.listenPort));
 // Stops the loop after this message, which frees the port for the other tests.
 Program.isRunning = false;
 WaitForTheirText("");
@@ -195,11 +195,11 @@ Assert.Equal(0, child.ExitCode);
 [Fact]
 public void SendDropsUnknownCharactersAndReportsNoPeer()
 {
-Program.Ports(Program.кнопка1, EventArgs.Empty);
+Program.Ports(Program.кнопкаПлюс, EventArgs.Empty);
 OpenSamples();
 Program.IPv6.Text = "::1";
 Program.mytextbox.Text = "Hi~~ мир~";
-TcpListener peer = new TcpListener(IPAddress.IPv6Loopback, Program.port1);
+TcpListener peer = new TcpListener(IPAddress.IPv6Loopback, Program.sendPort);
 peer.Start();
 Program.SendMessage(Program.sendbutton, EventArgs.Empty);
 using (TcpClient c = peer.AcceptTcpClient())
