@@ -46,12 +46,11 @@ while (true);
 }
 
 public static int theSamestLiter(BitArray symbol)
-{uint[] matches = default(uint[]); Array.Resize(ref matches,LENGTH_OF_ALPHABET);
-int for_to = LENGTH_OF_ALPHABET - 1;
+{uint[] matches = new uint[LENGTH_OF_ALPHABET];
 int el;
-for (el = 0; el <= for_to; el++)
+for (el = 0; el < LENGTH_OF_ALPHABET; el++)
 {
-for(int id = 0, fin = LENGTH_OF_SYMBOL - 1; id <= fin; id++)
+for(int id = 0; id < LENGTH_OF_SYMBOL; id++)
 if (symbol.Get(id) == alphabet[el].Get(id))
 matches[el] += 1;
 }
@@ -59,16 +58,15 @@ matches[el] += 1;
 }
 
 public static byte[] byteArray(string s)
-{byte[] result = default(byte[]);
+{byte[] result;
 BitArray tmp;
 int i;
 // Size is the symbol bytes plus a random tail shorter than one symbol. For example, 3 characters
 // give 375 bytes plus 0 to 124 random bytes.
 int size = s.Length*LENGTH_OF_SYMBOL/8+PABCSystem.PABCSystem.Random(LENGTH_OF_SYMBOL/8);
-Array.Resize(ref result,size);
-int for_to = s.Length - 1;
+result = new byte[size];
 int id;
-for (id = 0; id <= for_to; id++)
+for (id = 0; id < s.Length; id++)
 {
 tmp = alphabet[dict[s[id]]];
 // The pattern is copied out before randmutations runs, so each character goes out unchanged and
@@ -78,8 +76,7 @@ tmp.CopyTo(result,id*LENGTH_OF_SYMBOL/8);
 // character.
 randmutations(LENGTH_OF_SYMBOL/3);
 }
-int for_to1 = result.Length - 1;
-for (i = s.Length*LENGTH_OF_SYMBOL/8; i <= for_to1; i++)
+for (i = s.Length*LENGTH_OF_SYMBOL/8; i < result.Length; i++)
 result[i] = (byte)PABCSystem.PABCSystem.Random(256);
  return result;
 }
@@ -90,14 +87,15 @@ ulong i = 0U;
 // Reads whole chunks of LENGTH_OF_SYMBOL/8 bytes; with 1000-bit symbols that is 125 bytes each. A
 // shorter tail is dropped, which discards the random padding that byteArray appends.
 while (i + (uint)(LENGTH_OF_SYMBOL / 8) <= (uint)t.Length)
-{{ BitArray pattern = new BitArray(PABCSystem_implementation______.PABCSystem_implementation______.SystemSlice(t,0,(int)i,(int)(i + (uint)(LENGTH_OF_SYMBOL / 8)))); int index; 
-index = theSamestLiter(pattern);
+{
+BitArray pattern = new BitArray(PABCSystem_implementation______.PABCSystem_implementation______.SystemSlice(t,0,(int)i,(int)(i + (uint)(LENGTH_OF_SYMBOL / 8))));
+int index = theSamestLiter(pattern);
 // The received pattern replaces the matched alphabet entry, so this side's alphabet follows the
 // bit flips the sender made to its own copy.
 alphabet[index] = pattern;
 result += revdict[index].ToString();
 i += (uint)(LENGTH_OF_SYMBOL / 8);
-} }
+}
  return result;
 }
 
@@ -122,7 +120,7 @@ catch (IOException )
 // A negative length read as Int64 becomes a huge ulong, and a peer that closes before the whole
 // length arrives leaves ulong.MaxValue, so this check rejects both together with lengths above
 // int.MaxValue.
-if (length > (ulong)int.MaxValue)
+if (length > int.MaxValue)
 {
 reader.Close();
 stream.Close();
@@ -141,12 +139,10 @@ break;
 received.Write(part, 0, part.Length);
 left -= part.Length;
 }
-byte[] sToInt = received.ToArray();
 reader.Close();
 stream.Close();
 clnt.Close();
-var strrr = uncypher(sToInt);
-OnProcessCommand(strrr);
+OnProcessCommand(uncypher(received.ToArray()));
 }
 
 public static void ProcessCommand(string info)
@@ -216,15 +212,12 @@ object[] header = new object[2];
 header[0] = LENGTH_OF_ALPHABET;
 header[1] = LENGTH_OF_SYMBOL;
 PABCSystem.PABCSystem.Write(bf,header);
-int mulll = LENGTH_OF_ALPHABET*LENGTH_OF_SYMBOL/8;
-byte[] packed = new byte[mulll];
-int for_to = alphabet.Length - 1;
+byte[] packed = new byte[LENGTH_OF_ALPHABET*LENGTH_OF_SYMBOL/8];
 int id;
-for (id = 0; id <= for_to; id++)
+for (id = 0; id < alphabet.Length; id++)
 alphabet[id].CopyTo(packed,id*LENGTH_OF_SYMBOL/8);
-int for_to1 = packed.Length - 1;
 int i;
-for (i = 0; i <= for_to1; i++)
+for (i = 0; i < packed.Length; i++)
 PABCSystem.PABCSystem.Write(bf,new object[] { packed[i] });
 PABCSystem.PABCSystem.Close(bf);
 }
@@ -263,7 +256,7 @@ public static void Ports(object Sender,EventArgs Args)
 {
 // Polarity "+" sends to 13999 and listens on 14000, and "-" does the reverse, so the two sides'
 // ports cross.
-if (Sender.GetHashCode() == кнопкаПлюс.GetHashCode())
+if (Sender == кнопкаПлюс)
 {
 sendPort = 13999;
 listenPort = 14000;
@@ -326,22 +319,18 @@ LENGTH_OF_SYMBOL = word_size;
 // LENGTH_OF_SYMBOL.
 word_size = word_size/8;
 byte[][] alph = new byte[alphabet_size][];
-int for_to = alphabet_size - 1;
 int i;
-for (i = 0; i <= for_to; i++)
+for (i = 0; i < alphabet_size; i++)
 alph[i] = new byte[word_size];
 alphabet = new BitArray[alphabet_size];
-int for_to1 = alphabet_size - 1;
-for (i = 0; i <= for_to1; i++)
+for (i = 0; i < alphabet_size; i++)
 {
-int for_to2 = word_size - 1;
 int j;
-for (j = 0; j <= for_to2; j++)
+for (j = 0; j < word_size; j++)
 alph[i][j] = (byte)PABCSystem.PABCSystem.BinaryFileRead(ref bf,typeof(byte));
 }
-int for_to3 = alphabet_size - 1;
 int k;
-for (k = 0; k <= for_to3; k++)
+for (k = 0; k < alphabet_size; k++)
 alphabet[k] = new BitArray(alph[k]);
 PABCSystem.PABCSystem.Close(bf);
 }
