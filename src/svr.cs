@@ -30,19 +30,12 @@ public static int sendPort;
 public static int listenPort;
 public static void randmutations(int Count)
 {int Bit , Entry , i;
-int for_to = Count;
-i=1;
-if (i<=for_to)
-do
+for (i = 1; i <= Count; i++)
 {
 Entry=PABCSystem.PABCSystem.Random(LENGTH_OF_ALPHABET);
 Bit=PABCSystem.PABCSystem.Random(LENGTH_OF_SYMBOL);
 alphabet[Entry][Bit] = !alphabet[Entry][Bit];
-if (i == for_to)
-break;
-i++;
 }
-while (true);
 }
 
 public static int theSamestLiter(BitArray symbol)
