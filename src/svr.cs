@@ -163,8 +163,7 @@ theirtextbox.Invoke(new Action(() => theirtextbox.Text = info));
 
 public static void SendMessage(object Sender,EventArgs Args)
 {byte[] bytes;
-string text = "";
-text = mytextbox.Text;
+string text = mytextbox.Text;
 int i=0;
 do
 {

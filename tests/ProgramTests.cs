@@ -90,12 +90,12 @@ Thread.Sleep(100);
 // Sends one message to this program's listener as SendMessage does.
 static void SendToListener(string text)
 {
-byte[] o = Program.byteArray(text);
+byte[] bytes = Program.byteArray(text);
 using (TcpClient c = ConnectToListener())
 {
 BinaryWriter w = new BinaryWriter(c.GetStream());
-w.Write(o.LongLength);
-w.Write(o);
+w.Write(bytes.LongLength);
+w.Write(bytes);
 w.Flush();
 }
 }
